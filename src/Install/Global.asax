@@ -1,0 +1,1 @@
+<%@ Application Inherits="PluginInfrastructure.ModuleApplication" Language="C#" %>
