@@ -30,6 +30,7 @@ namespace SolviNo.Tests
         {
             Assert.Contains("我已阅读并同意注册协议", Get("/"));
             Assert.Contains("class=\"AgreeProc\"", Get("/Install/Index"));
+            Assert.Contains("jQuery v1.12.4", Get("/Scripts/jquery-1.4.4.min.js"));
         }
 
         [Fact]
