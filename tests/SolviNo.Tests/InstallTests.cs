@@ -13,10 +13,10 @@ namespace SolviNo.Tests
     {
         const string Installed = "已经安装过趣能微信";
 
-        static HttpResponseMessage Post(string db, string adminName)
+        static HttpResponseMessage Post(string db, string adminName, string pwd = "solvino")
         {
             var form = new FormUrlEncodedContent(new Dictionary<string, string> {
-                { "hostName", "localhost" }, { "hostUser", "root" }, { "hostPwd", "solvino" }, { "hostPrex", "t_" },
+                { "hostName", "localhost" }, { "hostUser", "root" }, { "hostPwd", pwd }, { "hostPrex", "t_" },
                 { "hostDbName", db }, { "hostAdminName", adminName }, { "hostAdminPwd", "123456" }, { "hostAdminPwd2", "123456" } });
             return SiteTests.Http.PostAsync(SiteTests.Site + "/Install/SetDB", form).Result;
         }
@@ -61,6 +61,8 @@ namespace SolviNo.Tests
                 Assert.Contains("alert(\"数据填写有误.\")", page);
                 Assert.Contains("name=\"hostAdminName\"", page);
                 Assert.Null(MySqlHelper.ExecuteScalar(DatabaseTests.Root, "show databases like 'solvino_bad'"));
+                Assert.Contains("alert(\"数据库创建失败.\")", Post("solvino_bad", "weiqnadmin", "wrong").Content.ReadAsStringAsync().Result);
+                Assert.False(File.Exists(SiteTests.Config));
             }
             finally
             {

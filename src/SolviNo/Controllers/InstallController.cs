@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Web.Mvc;
 using MySql.Data.MySqlClient;
 using Common;
@@ -118,7 +119,14 @@ namespace SolviNo.Controllers
                     string mysql = string.Format("Server={0};Port=3306;Database={1};Uid={2};Pwd={3};CharSet=utf8;Allow Zero Datetime=True"
                     , BaseConfig._BaseInfo._Host, "mysql", BaseConfig._BaseInfo._UserName, BaseConfig._BaseInfo._PassWord);
                     string dbName = (BaseConfig._BaseInfo._DBName ?? "").Replace("`", "``");
-                    affrow = MySqlHelper.ExecuteNonQuery(mysql, string.Concat("create database `", dbName, "` default charset utf8;"));
+                    try
+                    {
+                        affrow = MySqlHelper.ExecuteNonQuery(mysql, string.Concat("create database `", dbName, "` default charset utf8;"));
+                    }
+                    catch
+                    {
+                        affrow = 0;
+                    }
                 }
 
                 if (affrow > 0)
@@ -135,7 +143,7 @@ namespace SolviNo.Controllers
                     affrow = MySqlHelper.ExecuteNonQuery(BaseConfig._BaseInfo._ConnectionString, Scripts);
                     if (affrow > 0)
                     {
-                        string script = "INSERT INTO `{QN_PREIX}admin_manager` VALUES ('1',@AdminName, '" + InstallHelper.StringToMd5(m.hostAdminPwd) + "', '管理员', ' ', 'SUPERMANAGER', '" + DateTime.Now + "', '" + DateTime.Now + "', '127.0.0.1', '127.0.0.1', 0, 0)";
+                        string script = "INSERT INTO `{QN_PREIX}admin_manager` VALUES ('1',@AdminName, '" + InstallHelper.StringToMd5(m.hostAdminPwd) + "', '管理员', ' ', 'SUPERMANAGER', '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "', '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "', '127.0.0.1', '127.0.0.1', 0, 0)";
                         script = script.Replace("{QN_PREIX}", BaseConfig._BaseInfo._Priex);
                         MySqlHelper.ExecuteNonQuery(BaseConfig._BaseInfo._ConnectionString, script, new MySqlParameter("@AdminName", m.hostAdminName));
                         BaseConfig.SaveConf();
