@@ -30,11 +30,9 @@ namespace SolviNo.Models
 
         public static string StringToMd5(string targetString)
         {
-            string cipherString = string.Empty;
             MD5 md5 = new MD5CryptoServiceProvider();
-            Byte[] md5_foo = md5.ComputeHash(Encoding.Default.GetBytes(targetString));
-            cipherString = BitConverter.ToString(md5_foo).Replace("-", "");
-            return cipherString;
+            Byte[] hash = md5.ComputeHash(Encoding.Default.GetBytes(targetString));
+            return BitConverter.ToString(hash).Replace("-", "");
         }
     }
 }
