@@ -27,10 +27,10 @@ namespace SolviNo.Controllers
             string mysqlcmd = "select VERSION()";
             try
             {
-                object mysqverObj = MySqlHelper.ExecuteScalar(_ConnectionString, mysqlcmd);
-                if (mysqverObj != null)
+                object mysqlVerObj = MySqlHelper.ExecuteScalar(_ConnectionString, mysqlcmd);
+                if (mysqlVerObj != null)
                 {
-                    str_MySqlVersion = mysqverObj.ToString();
+                    str_MySqlVersion = mysqlVerObj.ToString();
                     return true;
                 }
             }
@@ -99,22 +99,22 @@ namespace SolviNo.Controllers
                     , BaseConfig._BaseInfo._Host, BaseConfig._BaseInfo._DBName, BaseConfig._BaseInfo._UserName, BaseConfig._BaseInfo._PassWord);
 
                 int affrow = 0;
-                bool hasTb = false;
+                bool hasDb = false;
                 try
                 {
                     using (MySqlConnection mcnn = new MySqlConnection(BaseConfig._BaseInfo._ConnectionString))
                     {
                         mcnn.Open();
-                        hasTb = true;
+                        hasDb = true;
                         affrow = 1;
                         mcnn.Close();
                     }
                 }
                 catch
                 {
-                    hasTb = false;
+                    hasDb = false;
                 }
-                if (!hasTb)
+                if (!hasDb)
                 {
                     string mysql = string.Format("Server={0};Port=3306;Database={1};Uid={2};Pwd={3};CharSet=utf8;Allow Zero Datetime=True"
                     , BaseConfig._BaseInfo._Host, "mysql", BaseConfig._BaseInfo._UserName, BaseConfig._BaseInfo._PassWord);
