@@ -29,7 +29,7 @@ namespace SolviNo
             return null;
         }
 
-        public WeiXin._Message GetResponseMessage(WeiXin.Message RequestMsg, WeiXin.EvteFenAPI evteFenAPI, System.Collections.Generic.List<Common.Reply> list)
+        public WeiXin._Message GetResponseMessage(WeiXin.Message RequestMsg, WeiXin.EvteFenAPI evteFenAPI, List<Common.Reply> list)
         {
             return null;
         }

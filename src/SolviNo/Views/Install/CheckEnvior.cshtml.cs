@@ -95,7 +95,7 @@ namespace SolviNo.Views.Install
         {
             get
             {
-                return (System.Web.HttpApplication)Context.ApplicationInstance;
+                return Context.ApplicationInstance;
             }
         }
         public override void Execute()
